@@ -43,11 +43,13 @@ namespace ChineseTextToSpeech
             //判斷點擊位置是否在()位置
             int mouse = richTextBox1.SelectionStart;
             // a walks left to the nearest "(", and b walks right to the next ")" unless the caret
-            // already sits on one.
+            // already sits on one. Reaching either end of the text, or a "(" on the way right,
+            // means the click is outside an annotation, and it is ignored.
             int a = mouse, b = mouse;
             while (true)
             {
                 a--;
+                if (a < 0) return;
                 if (richTextBox1.Text.Substring(a, 1) == "(") break;
             }
             if (richTextBox1.Text.Substring(b, 1) == ")")
@@ -61,6 +63,7 @@ namespace ChineseTextToSpeech
                     while (true)
                     {
                         b++;
+                        if (b >= richTextBox1.TextLength || richTextBox1.Text.Substring(b, 1) == "(") return;
                         if (richTextBox1.Text.Substring(b, 1) == ")") break;
                     }
                 }
@@ -73,6 +76,8 @@ namespace ChineseTextToSpeech
         }
         void ShowBigZhuyin(string PinYin)
         {
+            // Dispose takes each old button off the panel and frees it, with the font made for it below.
+            foreach (var old in flowLayoutPanel1.Controls.Cast<Control>().ToList()) { old.Font.Dispose(); old.Dispose(); }
             flowLayoutPanel1.Controls.Clear();
             // Each symbol gets a button, and a following ˊ, ˇ or ˋ is added to it and skipped, so
             // "ㄋㄧㄠˇ" gives ㄋ, ㄧ, ㄠˇ.
@@ -105,6 +110,7 @@ namespace ChineseTextToSpeech
             flowLayoutPanel1.Controls.Add(b3);
 
 
+            foreach (var old in flowLayoutPanel2.Controls.Cast<Control>().ToList()) { old.Font.Dispose(); old.Dispose(); }
             flowLayoutPanel2.Controls.Clear();
             // Here ㄧ, ㄨ or ㄩ takes the next symbol plus any tone mark after it, so "ㄋㄧㄠˇ" gives ㄋ,
             // ㄧㄠˇ.
@@ -158,14 +164,16 @@ namespace ChineseTextToSpeech
                 // with the same text, so the second is dropped.
                 if (flowLayoutPanel1.Controls[1].Text == flowLayoutPanel1.Controls[0].Text)
                 {
-                    flowLayoutPanel1.Controls.RemoveAt(1);
+                    flowLayoutPanel1.Controls[1].Font.Dispose();
+                    flowLayoutPanel1.Controls[1].Dispose();
                 }
             }
             if (flowLayoutPanel2.Controls.Count == 2)
             {
                 if (flowLayoutPanel2.Controls[1].Text == flowLayoutPanel2.Controls[0].Text)
                 {
-                    flowLayoutPanel2.Controls.RemoveAt(1);
+                    flowLayoutPanel2.Controls[1].Font.Dispose();
+                    flowLayoutPanel2.Controls[1].Dispose();
                 }
             }
             // The second row only ever merges more than the first, so equal counts mean nothing

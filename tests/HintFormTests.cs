@@ -27,6 +27,15 @@ namespace ChineseTextToSpeech.Tests
             Assert.Equal(new[] { "ㄋ", "ㄧㄠˇ", "ㄋㄧㄠˇ" }, Row(hint, "flowLayoutPanel2"));
             Assert.True(Get<FlowLayoutPanel>(hint, "flowLayoutPanel2").Visible);
 
+            // Clicks outside an annotation (before any "(", between two, in an unclosed one) keep the rows.
+            hint.richTextBox1.Text = "a 你(ㄋㄧˇ) 好(ㄏㄠˇ) 鳥(ㄋㄧㄠˇ";
+            foreach (var outside in new[] { 0, 8, 19 })
+            {
+                hint.richTextBox1.SelectionStart = outside;
+                Call(hint.richTextBox1, "OnClick", System.EventArgs.Empty);
+                Assert.Equal(new[] { "ㄋ", "ㄧㄠˇ", "ㄋㄧㄠˇ" }, Row(hint, "flowLayoutPanel2"));
+            }
+
             ((Button) Get<FlowLayoutPanel>(hint, "flowLayoutPanel2").Controls[1]).PerformClick();
             Assert.Equal(Path.Combine(Application.StartupPath, "soundData", "ㄧㄠˇ.mp3"), Played());
             hint.Dispose();
