@@ -345,20 +345,22 @@ namespace ChineseTextToSpeech
                             // The spoken form is taken from the same position in the right
                             // sentence. AB sits at index 2 of xxABxx, so pronounceStr is
                             // yyCDyy.Substring(2, 2), which is CD. This works only when the two
-                            // sentences line up character by character.
+                            // sentences line up character by character, and a right sentence too
+                            // short to hold that span takes the per-character path below.
                             var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1)
+                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
                                 quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
                                 // When the keyword is not a contiguous part of the left sentence,
-                                // each of its characters is looked up on its own, and the
-                                // right-hand character at the same index is appended. A character
-                                // that is not found gives index -1, so Substring throws and the
-                                // catch skips it. pronounceStr can then be shorter than the
-                                // keyword, or stay null.
+                                // or the right one is too short, each of its characters is looked
+                                // up on its own, and the right-hand character at the same index is
+                                // appended. A character that is not found (index -1), or that has
+                                // no right-hand character, makes Substring throw, and the catch
+                                // skips it. pronounceStr can then be shorter than the keyword, or
+                                // stay null.
                                 foreach (var c in quiz.keyWordStr)
                                 {
                                     try
@@ -449,7 +451,7 @@ namespace ChineseTextToSpeech
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
                             var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1)
+                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
                                 quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
                             }
@@ -539,7 +541,7 @@ namespace ChineseTextToSpeech
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
                             var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1)
+                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
                                 quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
                             }
@@ -628,7 +630,7 @@ namespace ChineseTextToSpeech
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
                             var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1)
+                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
                                 quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
                             }
@@ -719,7 +721,7 @@ namespace ChineseTextToSpeech
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
                             var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1)
+                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
                                 quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
                             }
@@ -814,7 +816,7 @@ namespace ChineseTextToSpeech
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
                             var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1)
+                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
                                 quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
                             }
@@ -879,7 +881,8 @@ namespace ChineseTextToSpeech
             var readSentence = pictureBox.quiz.sentenceStrRight;
             // In partial mode the answer is replaced by 。 marks, so the speech pauses where the
             // word belongs.
-            if (pictReadPartRdo.Checked)
+            // A null pronounceStr, left by a loader that found no spoken word, has nothing to mask.
+            if (pictReadPartRdo.Checked && pictureBox.quiz.pronounceStr != null)
             {
                 if (readSentence.Contains(pictureBox.quiz.pronounceStr))
                 {
@@ -1127,8 +1130,8 @@ namespace ChineseTextToSpeech
                     return;
                 }
                 // Quizzes remain in the current list, so the next page is dealt. The null sender
-                // keeps the stopwatch running.
-                btnStart.Text = "開始測驗";
+                // keeps the stopwatch running, and a group-mode retry keeps its 繼續群組測驗 marker.
+                if (btnStart.Text != "繼續群組測驗") btnStart.Text = "開始測驗";
                 btnStart_Click(null, null);
             }
         }

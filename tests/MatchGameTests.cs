@@ -134,6 +134,31 @@ namespace ChineseTextToSpeech.Tests
             Assert.Equal("重新開始", Get<Button>(form, "btnStart").Text);
         }
 
+        [Fact]
+        public void GroupRetryDealsEveryMissedWordPageByPage()
+        {
+            Properties.Settings.Default.matchGameTestMode = 2;
+            var form = OpenWithCount(3, "甲#a@甲一,乙#b@乙一,丙#c@丙一,丁#d@丁一,戊#e@戊一,己#f@己一");
+            Start(form);
+            var missed = new List<string>();
+            for (int page = 0; page < 2; page++)
+            {
+                foreach (var tile in DealtTiles(form).Take(3 - 2 * page).ToList())
+                {
+                    Drag(tile, new Point(tile.Left + 400, tile.Top));
+                    missed.Add(tile.Text);
+                }
+                if (page == 1) Answer(DialogResult.Yes);
+                MatchAll(form);
+            }
+
+            var retried = DealtTiles(form).Select(t => t.Text).ToList();
+            Assert.Equal(3, retried.Count);
+            MatchAll(form);
+            retried.AddRange(DealtTiles(form).Select(t => t.Text));
+            Assert.Equal(missed.OrderBy(k => k), retried.OrderBy(k => k));
+        }
+
         [Theory]
         [InlineData("getLongestRdo", "甲五五五")]
         [InlineData("getShortestRdo", "甲四")]
@@ -155,7 +180,7 @@ namespace ChineseTextToSpeech.Tests
         [Fact]
         public void EntriesSplitIntoKeywordPhotoAndShownAndSpokenSentences()
         {
-            var form = Open("蘋果#apple@我愛吃^蘋果_我愛吃平果", "紅果#red@紅紅的果子_ABCDE", "花草#p@小花_xy", "老虎#tiger@老虎在山上");
+            var form = Open("蘋果#apple@我愛吃^蘋果_我愛吃平果", "紅果#red@紅紅的果子_ABCDE", "花草#p@小花_xy", "老虎#tiger@老虎在山上", "西瓜#w@吃西瓜_AB");
 
             var quizzes = Get<IEnumerable<Quiz>>(form, "distinctQuizList").ToDictionary(q => q.keyWordStr);
             var apple = quizzes["蘋果"];
@@ -163,6 +188,7 @@ namespace ChineseTextToSpeech.Tests
                 new[] { apple.photoStr, apple.sentenceStrLeft, apple.sentenceStrRight, apple.pronounceStr });
             Assert.Equal("AD", quizzes["紅果"].pronounceStr);
             Assert.Equal("y", quizzes["花草"].pronounceStr);
+            Assert.Equal("B", quizzes["西瓜"].pronounceStr);
             var tiger = quizzes["老虎"];
             Assert.Equal(new[] { "tiger", "老虎在山上", "老虎在山上", "老虎" },
                 new[] { tiger.photoStr, tiger.sentenceStrLeft, tiger.sentenceStrRight, tiger.pronounceStr });
@@ -171,7 +197,7 @@ namespace ChineseTextToSpeech.Tests
         [Fact]
         public void SentenceSpeakerMasksTheSpokenWord()
         {
-            var form = OpenWithCount(4, "蘋果#apple@我愛吃蘋果_我愛吃平果", "紅果#red@紅紅的果子_ABCDE", "老虎#tiger@老虎", "虎#t@老虎在山上");
+            var form = OpenWithCount(5, "蘋果#apple@我愛吃蘋果_我愛吃平果", "紅果#red@紅紅的果子_ABCDE", "老虎#tiger@老虎", "虎#t@老虎在山上", "香蕉#b@吃香蕉_吃");
             Start(form);
             var speakers = DealtTiles(form).ToDictionary(t => t.Text, t => (Button) t.dropTarget.Controls[1]);
 
@@ -184,6 +210,7 @@ namespace ChineseTextToSpeech.Tests
             Assert.Equal("我愛吃。。。", spoken["蘋果"]);
             Assert.Equal("。BC。E", spoken["紅果"]);
             Assert.Equal("老虎", spoken["老虎"]);
+            Assert.Equal("吃", spoken["香蕉"]);
 
             Get<RadioButton>(form, "pictReadAllRdo").Checked = true;
             speakers["虎"].PerformClick();
