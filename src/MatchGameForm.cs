@@ -34,7 +34,8 @@ namespace ChineseTextToSpeech
         /// <summary>
         /// The full per-line list as last loaded. btnStart_Click copies it back into
         /// distinctQuizList on 重新開始, after a retry round has replaced distinctQuizList with the
-        /// missed quizzes. Its Count also feeds the total in label1 and the finish message.
+        /// missed quizzes. Its Count also feeds the total in label1 and the normal-mode finish
+        /// message.
         /// </summary>
         private IEnumerable<Quiz> distinctQuizListOld;
         /// <summary>
@@ -1102,7 +1103,7 @@ namespace ChineseTextToSpeech
                                 this.startIndex = 0;
                                 this.sw.Stop();
                                 TimeSpan ts = this.sw.Elapsed;
-                                string elapsedTime = String.Format("你總共花了{0:0}分{1:0}秒，完成了這" + this.distinctQuizListOld.Count() + "題",
+                                string elapsedTime = String.Format("你總共花了{0:0}分{1:0}秒，完成了這" + this.groupList.Sum(group => group.Count()) + "題",
                                     ts.Minutes, ts.Seconds);
                                 MessageBox.Show(elapsedTime);
 
@@ -1254,7 +1255,7 @@ namespace ChineseTextToSpeech
                 this.groupList = this.groupListOld;
                 for (int i = 0; i < this.groupList.Count(); i++)
                 {
-                    this.groupList.ElementAt(i).Shuffle();
+                    this.groupList[i] = this.groupList.ElementAt(i).Shuffle();
                 }
             }
             btnStart.Visible = false;
@@ -1328,8 +1329,11 @@ namespace ChineseTextToSpeech
                 // exists.
                 var fileInfo = Form1.currentFile as FileInfo;
                 var photoNum = selectedP.ElementAt(i - 1).photoStr;
-                // Any failure, local or on the web, is swallowed, and the picture box keeps the
-                // image from its previous round.
+                // The previous round's image is freed first, so any failure, local or on the web,
+                // which is swallowed, leaves the picture box empty.
+                var oldImage = pictureBox.Image;
+                pictureBox.Image = null;
+                oldImage?.Dispose();
                 try
                 {
                     if (File.Exists(Path.Combine(fileInfo.DirectoryName, photoNum + ".jpg")))
@@ -1407,7 +1411,7 @@ namespace ChineseTextToSpeech
             for (int i = 1; i <= selectedP.Count(); i++)
             {
                 var p = panel1.Controls["pictureBox" + i].Location;
-                var rdm = rnd.Next(1, selectedP.Count());
+                var rdm = rnd.Next(1, selectedP.Count() + 1);
                 panel1.Controls["pictureBox" + i].Location = panel1.Controls["pictureBox" + rdm].Location;
                 panel1.Controls["pictureBox" + rdm].Location = p;
 
@@ -1415,7 +1419,7 @@ namespace ChineseTextToSpeech
                 (panel1.Controls["pictureBox" + rdm] as CustomPictureBox).originalLocation = (panel1.Controls["pictureBox" + rdm] as CustomPictureBox).Location;
 
                 p = panel1.Controls["button" + i].Location;
-                rdm = rnd.Next(1, selectedP.Count());
+                rdm = rnd.Next(1, selectedP.Count() + 1);
                 panel1.Controls["button" + i].Location = panel1.Controls["button" + rdm].Location;
                 panel1.Controls["button" + rdm].Location = p;
 
