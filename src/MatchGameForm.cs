@@ -267,7 +267,7 @@ namespace ChineseTextToSpeech
             }
             else if (this.getFirstRdo.Checked)
             {
-                this.getFirsttSentence();
+                this.getFirstSentence();
             }
             else if (this.getSecondRdo.Checked)
             {
@@ -303,14 +303,14 @@ namespace ChineseTextToSpeech
             string[] readText = File.ReadAllLines(Form1.currentFile.FullName);
             foreach (string s in readText)
             {
-                var keyNumberPerLine = new List<Quiz>();
+                var quizListPerLine = new List<Quiz>();
                 // A line holds comma-separated entries. Blank entries are skipped, and a line with
                 // no entries adds nothing to either list.
                 var photoSentences = s.Split(',');
                 foreach (string photoSentence in photoSentences) {
                     if (photoSentence.Trim().Length > 0) {
                         var quiz = new Quiz();
-                        keyNumberPerLine.Add(quiz);
+                        quizListPerLine.Add(quiz);
                         
                         // Entries have the form keyword#photo@left_right. Cutting from the first #
                         // and then from any @ or _ and removing ^ leaves the keyword: for
@@ -385,12 +385,12 @@ namespace ChineseTextToSpeech
                         }
                     }
                             }
-                            if (keyNumberPerLine.Count > 0) {
+                            if (quizListPerLine.Count > 0) {
                     // Each line adds one groupList entry holding one Quiz per distinct keyword,
                     // the one with the longest shown sentence. The sequence is passed through
                     // Shuffle before it is stored.
                     this.groupList.Add(
-                        keyNumberPerLine.GroupBy(quiz => quiz.keyWordStr)
+                        quizListPerLine.GroupBy(quiz => quiz.keyWordStr)
                             .Select(
                                 group => group
                                     .OrderByDescending(quiz => quiz.sentenceStrLeft.Length)
@@ -398,7 +398,7 @@ namespace ChineseTextToSpeech
                     // Chooses the line's normal-mode quiz. After an ascending sort by
                     // shown-sentence length, the last element is the longest. OrderBy is stable,
                     // so among equal lengths the later entry on the line wins.
-                    shuffledDistinctQuizList.Add(keyNumberPerLine.OrderBy(q => q.sentenceStrLeft.Length).ElementAt(keyNumberPerLine.Count - 1));
+                    shuffledDistinctQuizList.Add(quizListPerLine.OrderBy(q => q.sentenceStrLeft.Length).ElementAt(quizListPerLine.Count - 1));
                             }
                         }
             // Both Old fields keep the freshly loaded state, for the 重新開始 path in btnStart_Click.
@@ -422,14 +422,14 @@ namespace ChineseTextToSpeech
             string[] readText = File.ReadAllLines(Form1.currentFile.FullName);
             foreach (string s in readText)
             {
-                var keyNumberPerLine = new List<Quiz>();
+                var quizListPerLine = new List<Quiz>();
                 var photoSentences = s.Split(',');
                 foreach (string photoSentence in photoSentences)
                 {
                     if (photoSentence.Trim().Length > 0)
                     {
                         var quiz = new Quiz();
-                        keyNumberPerLine.Add(quiz);
+                        quizListPerLine.Add(quiz);
 
                         quiz.keyWordStr = Regex.Replace(photoSentence, "#.+", string.Empty);
                         quiz.keyWordStr = Regex.Replace(quiz.keyWordStr, @"@.+", string.Empty);
@@ -479,19 +479,19 @@ namespace ChineseTextToSpeech
                         }
                     }
                 }
-                if (keyNumberPerLine.Count > 0)
+                if (quizListPerLine.Count > 0)
                 {
                     // Within each keyword this still keeps the entry with the longest shown
                     // sentence, just as getLongestSentence does.
                     this.groupList.Add(
-                        keyNumberPerLine.GroupBy(quiz => quiz.keyWordStr)
+                        quizListPerLine.GroupBy(quiz => quiz.keyWordStr)
                             .Select(
                                 group => group
                                     .OrderByDescending(quiz => quiz.sentenceStrLeft.Length)
                                     .First()).Shuffle());
                     // After the ascending sort, ElementAt(0) is the shortest shown sentence. Among
                     // equal lengths it is the earliest entry on the line, since OrderBy is stable.
-                    shuffledDistinctQuizList.Add(keyNumberPerLine.OrderBy(q => q.sentenceStrLeft.Length).ElementAt(0));
+                    shuffledDistinctQuizList.Add(quizListPerLine.OrderBy(q => q.sentenceStrLeft.Length).ElementAt(0));
                 }
             }
             this.groupListOld = this.groupList;
@@ -504,7 +504,7 @@ namespace ChineseTextToSpeech
         /// Parses entries exactly as getLongestSentence does, but chooses entries by their position
         /// on the line instead of by sentence length.
         /// </summary>
-        private void getFirsttSentence()
+        private void getFirstSentence()
         {
             var shuffledDistinctQuizList = new List<Quiz>();
             this.groupList.Clear();
@@ -512,14 +512,14 @@ namespace ChineseTextToSpeech
             string[] readText = File.ReadAllLines(Form1.currentFile.FullName);
             foreach (string s in readText)
             {
-                var keyNumberPerLine = new List<Quiz>();
+                var quizListPerLine = new List<Quiz>();
                 var photoSentences = s.Split(',');
                 foreach (string photoSentence in photoSentences)
                 {
                     if (photoSentence.Trim().Length > 0)
                     {
                         var quiz = new Quiz();
-                        keyNumberPerLine.Add(quiz);
+                        quizListPerLine.Add(quiz);
 
                         quiz.keyWordStr = Regex.Replace(photoSentence, "#.+", string.Empty);
                         quiz.keyWordStr = Regex.Replace(quiz.keyWordStr, @"@.+", string.Empty);
@@ -569,14 +569,14 @@ namespace ChineseTextToSpeech
                         }
                     }
                 }
-                if (keyNumberPerLine.Count > 0)
+                if (quizListPerLine.Count > 0)
                 {
                     // The line's first entry becomes its normal-mode quiz.
-                    shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(0));
+                    shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(0));
                     // GroupBy keeps source order inside each group, so First returns the earliest
                     // entry for every keyword.
                     this.groupList.Add(
-                            keyNumberPerLine.GroupBy(quiz => quiz.keyWordStr)
+                            quizListPerLine.GroupBy(quiz => quiz.keyWordStr)
                                 .Select(
                                     group => group
                                         .First()).Shuffle());
@@ -600,7 +600,7 @@ namespace ChineseTextToSpeech
             string[] readText = File.ReadAllLines(Form1.currentFile.FullName);
             foreach (string s in readText)
             {
-                var keyNumberPerLine = new List<Quiz>();
+                var quizListPerLine = new List<Quiz>();
 
                 var photoSentences = s.Split(',');
                 foreach (string photoSentence in photoSentences)
@@ -608,7 +608,7 @@ namespace ChineseTextToSpeech
                     if (photoSentence.Trim().Length > 0)
                     {
                         var quiz = new Quiz();
-                        keyNumberPerLine.Add(quiz);
+                        quizListPerLine.Add(quiz);
 
                         quiz.keyWordStr = Regex.Replace(photoSentence, "#.+", string.Empty);
                         quiz.keyWordStr = Regex.Replace(quiz.keyWordStr, @"@.+", string.Empty);
@@ -658,20 +658,20 @@ namespace ChineseTextToSpeech
                         }
                     }
                 }
-                if (keyNumberPerLine.Count > 0)
+                if (quizListPerLine.Count > 0)
                 {
                     // A line with a single entry falls back to that entry instead of indexing past
                     // the end.
-                    if (keyNumberPerLine.Count == 1)
+                    if (quizListPerLine.Count == 1)
                     {
-                        shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(0));
+                        shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(0));
                     }
                     else
                     {
-                        shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(1));
+                        shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(1));
                     }
                     this.groupList.Add(
-                            keyNumberPerLine.GroupBy(quiz => quiz.keyWordStr)
+                            quizListPerLine.GroupBy(quiz => quiz.keyWordStr)
                                 .Select(
                                     group => group
                                         .First()).Shuffle());
@@ -691,7 +691,7 @@ namespace ChineseTextToSpeech
             string[] readText = File.ReadAllLines(Form1.currentFile.FullName);
             foreach (string s in readText)
             {
-                var keyNumberPerLine = new List<Quiz>();
+                var quizListPerLine = new List<Quiz>();
 
                 var photoSentences = s.Split(',');
                 foreach (string photoSentence in photoSentences)
@@ -699,7 +699,7 @@ namespace ChineseTextToSpeech
                     if (photoSentence.Trim().Length > 0)
                     {
                         var quiz = new Quiz();
-                        keyNumberPerLine.Add(quiz);
+                        quizListPerLine.Add(quiz);
 
                         quiz.keyWordStr = Regex.Replace(photoSentence, "#.+", string.Empty);
                         quiz.keyWordStr = Regex.Replace(quiz.keyWordStr, @"@.+", string.Empty);
@@ -751,22 +751,22 @@ namespace ChineseTextToSpeech
                 }
                 // Takes index 2 when the line has three or more entries. With two entries it falls
                 // back to index 1, and with one entry to index 0.
-                if (keyNumberPerLine.Count > 0)
+                if (quizListPerLine.Count > 0)
                 {
-                    if (keyNumberPerLine.Count == 1)
+                    if (quizListPerLine.Count == 1)
                     {
-                        shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(0));
+                        shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(0));
                     }
-                    else if (keyNumberPerLine.Count == 2)
+                    else if (quizListPerLine.Count == 2)
                     {
-                        shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(1));
+                        shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(1));
                     }
                     else
                     {
-                        shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(2));
+                        shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(2));
                     }
                     this.groupList.Add(
-                            keyNumberPerLine.GroupBy(quiz => quiz.keyWordStr)
+                            quizListPerLine.GroupBy(quiz => quiz.keyWordStr)
                                 .Select(
                                     group => group
                                         .First()).Shuffle());
@@ -786,7 +786,7 @@ namespace ChineseTextToSpeech
             string[] readText = File.ReadAllLines(Form1.currentFile.FullName);
             foreach (string s in readText)
             {
-                var keyNumberPerLine = new List<Quiz>();
+                var quizListPerLine = new List<Quiz>();
 
                 var photoSentences = s.Split(',');
                 foreach (string photoSentence in photoSentences)
@@ -794,7 +794,7 @@ namespace ChineseTextToSpeech
                     if (photoSentence.Trim().Length > 0)
                     {
                         var quiz = new Quiz();
-                        keyNumberPerLine.Add(quiz);
+                        quizListPerLine.Add(quiz);
 
                         quiz.keyWordStr = Regex.Replace(photoSentence, "#.+", string.Empty);
                         quiz.keyWordStr = Regex.Replace(quiz.keyWordStr, @"@.+", string.Empty);
@@ -844,11 +844,11 @@ namespace ChineseTextToSpeech
                         }
                     }
                 }
-                if (keyNumberPerLine.Count > 0) {
+                if (quizListPerLine.Count > 0) {
                     // Count - 1 is the line's last entry; with a single entry that is index 0.
-                    shuffledDistinctQuizList.Add(keyNumberPerLine.ElementAt(keyNumberPerLine.Count - 1));
+                    shuffledDistinctQuizList.Add(quizListPerLine.ElementAt(quizListPerLine.Count - 1));
                     this.groupList.Add(
-                            keyNumberPerLine.GroupBy(quiz => quiz.keyWordStr)
+                            quizListPerLine.GroupBy(quiz => quiz.keyWordStr)
                                 .Select(
                                     group => group
                                         .First()).Shuffle());
@@ -1609,7 +1609,7 @@ namespace ChineseTextToSpeech
         {
             if (this.getFirstRdo.Checked)
             {
-                this.getFirsttSentence();
+                this.getFirstSentence();
             }
         }
 
