@@ -176,9 +176,9 @@ namespace ChineseTextToSpeech
                 showSentenceRichTextbox.Font = new Font("標楷體", 16);
                 // Starts below the 32-pixel row of speaker buttons and fills the rest of the
                 // picture box, less 2 pixels each way.
-                showSentenceRichTextbox.Top = 32;
+                showSentenceRichTextbox.Top = showPhraseBtn.Height;
                 showSentenceRichTextbox.Width = pictureBox.Width - 2;
-                showSentenceRichTextbox.Height = pictureBox.Height - 2 - 32;
+                showSentenceRichTextbox.Height = pictureBox.Height - 2 - showPhraseBtn.Height;
                 pictureBox.Controls.Add(showSentenceRichTextbox);
             }
             // Each tile gets one speaker button as its Controls[0]. phraseReadChk_CheckedChanged
@@ -866,7 +866,7 @@ namespace ChineseTextToSpeech
         /// </summary>
         private void btnPhrase2_Click(object sender, EventArgs e)
         {
-            var btn = (((Button) sender).Parent as CustomButton);
+            var btn = ((Button) sender).Parent as CustomButton;
             Form1.speaker.SpeakAsyncCancelAll();
             Form1.speaker.SpeakAsync(btn.quiz.pronounceStr);
         }
@@ -877,7 +877,7 @@ namespace ChineseTextToSpeech
         /// </summary>
         private void btnSentence_Click(object sender, EventArgs e)
         {
-            var pictureBox = (((Button) sender).Parent as CustomPictureBox);
+            var pictureBox = ((Button) sender).Parent as CustomPictureBox;
             Form1.speaker.SpeakAsyncCancelAll();
             var readSentence = pictureBox.quiz.sentenceStrRight;
             // In partial mode the answer is replaced by 。 marks, so the speech pauses where the
@@ -923,7 +923,7 @@ namespace ChineseTextToSpeech
         /// pronunciation.
         /// </summary>
         private void btnPhrase_Click(object sender, EventArgs e) {
-            var pictureBox =(((Button) sender).Parent as CustomPictureBox);
+            var pictureBox = ((Button) sender).Parent as CustomPictureBox;
             Form1.speaker.SpeakAsyncCancelAll();
             Form1.speaker.SpeakAsync(pictureBox.quiz.pronounceStr);
         }
@@ -1005,7 +1005,7 @@ namespace ChineseTextToSpeech
             bool allButtonHit = true;
             for (int i = 1; i <= matchGameTestCount; i++)
             {
-                if (((Button) panel1.Controls["button" + i]).Top != -700)
+                if (panel1.Controls["button" + i].Top != -700)
                 {
                     allButtonHit = false;
                     break;
@@ -1217,8 +1217,7 @@ namespace ChineseTextToSpeech
                 if (stream == null) return null;
                 using (BinaryReader br = new BinaryReader(stream))
                 {
-                    byte[] bytes = br.ReadBytes(100000);
-                    return bytes;
+                    return br.ReadBytes(100000);
                 }
             }
         }
@@ -1327,7 +1326,7 @@ namespace ChineseTextToSpeech
                 // Looks for the picture next to the lesson file, named after photoStr and tried as
                 // .jpg, .jpeg, .gif and then .png. A web image is fetched only when none of these
                 // exists.
-                var fileInfo = Form1.currentFile as FileInfo;
+                var fileInfo = Form1.currentFile;
                 var photoNum = selectedP.ElementAt(i - 1).photoStr;
                 // The previous round's image is freed first, so any failure, local or on the web,
                 // which is swallowed, leaves the picture box empty.
@@ -1362,8 +1361,7 @@ namespace ChineseTextToSpeech
                         var bytes = this.GetImage(url);
                         using (var ms = new MemoryStream(bytes))
                         {
-                            var img = Image.FromStream(ms);
-                            pictureBox.Image = img;
+                            pictureBox.Image = Image.FromStream(ms);
                         }
                     }
                 }
@@ -1415,16 +1413,16 @@ namespace ChineseTextToSpeech
                 panel1.Controls["pictureBox" + i].Location = panel1.Controls["pictureBox" + rdm].Location;
                 panel1.Controls["pictureBox" + rdm].Location = p;
 
-                (panel1.Controls["pictureBox" + i] as CustomPictureBox).originalLocation = (panel1.Controls["pictureBox" + i] as CustomPictureBox).Location;
-                (panel1.Controls["pictureBox" + rdm] as CustomPictureBox).originalLocation = (panel1.Controls["pictureBox" + rdm] as CustomPictureBox).Location;
+                (panel1.Controls["pictureBox" + i] as CustomPictureBox).originalLocation = panel1.Controls["pictureBox" + i].Location;
+                (panel1.Controls["pictureBox" + rdm] as CustomPictureBox).originalLocation = panel1.Controls["pictureBox" + rdm].Location;
 
                 p = panel1.Controls["button" + i].Location;
                 rdm = rnd.Next(1, selectedP.Count() + 1);
                 panel1.Controls["button" + i].Location = panel1.Controls["button" + rdm].Location;
                 panel1.Controls["button" + rdm].Location = p;
 
-                (panel1.Controls["button" + i] as CustomButton).originalLocation = (panel1.Controls["button" + i] as CustomButton).Location;
-                (panel1.Controls["button" + rdm] as CustomButton).originalLocation = (panel1.Controls["button" + rdm] as CustomButton).Location;
+                (panel1.Controls["button" + i] as CustomButton).originalLocation = panel1.Controls["button" + i].Location;
+                (panel1.Controls["button" + rdm] as CustomButton).originalLocation = panel1.Controls["button" + rdm].Location;
             }
         }
 
@@ -1569,7 +1567,7 @@ namespace ChineseTextToSpeech
         {
             for (int i = 1; i <= 8; i++)
             {
-                (panel1.Controls["button" + i] as CustomButton).Controls[0].Visible = phraseReadChk.Checked;
+                panel1.Controls["button" + i].Controls[0].Visible = phraseReadChk.Checked;
             }
         }
 
@@ -1583,7 +1581,7 @@ namespace ChineseTextToSpeech
             pictReadPartRdo.Visible = pictureReadChk.Checked;
             for (int i = 1; i <= 8; i++)
             {
-                (panel1.Controls["pictureBox" + i] as CustomPictureBox).Controls[1].Visible = pictureReadChk.Checked;
+                panel1.Controls["pictureBox" + i].Controls[1].Visible = pictureReadChk.Checked;
             }
         }
 
@@ -1661,9 +1659,9 @@ namespace ChineseTextToSpeech
             {
                 for (int i = 1; i <= 8; i++)
                 {
-                    (panel1.Controls["pictureBox" + i] as CustomPictureBox).Controls[2].Visible = pictureShowSentenceChk.Checked;
+                    panel1.Controls["pictureBox" + i].Controls[2].Visible = pictureShowSentenceChk.Checked;
                 }
-            }catch(Exception ex)
+            }catch(Exception)
             {
             }
         }
@@ -1682,9 +1680,9 @@ namespace ChineseTextToSpeech
             {
                 try
                 {
-                    (panel1.Controls["pictureBox" + i] as CustomPictureBox).Controls[0].Visible = pictureReadPhraseChk.Checked;
+                    panel1.Controls["pictureBox" + i].Controls[0].Visible = pictureReadPhraseChk.Checked;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                 }
             }
