@@ -34,18 +34,18 @@ namespace ChineseTextToSpeech
             {
                 return;
             }
-            string tmp = richTextBox1.Text.Substring(richTextBox1.SelectionStart, 1);
+            string clickedChar = richTextBox1.Text.Substring(richTextBox1.SelectionStart, 1);
             
             // Clicks on a character in the regex range, or on "(" itself, show nothing.
-            if (System.Text.RegularExpressions.Regex.IsMatch(tmp, "[䄀-龥]") || tmp=="(") return;
+            if (System.Text.RegularExpressions.Regex.IsMatch(clickedChar, "[䄀-龥]") || clickedChar=="(") return;
             
             
             //判斷點擊位置是否在()位置
-            int mouse = richTextBox1.SelectionStart;
+            int caret = richTextBox1.SelectionStart;
             // a walks left to the nearest "(", and b walks right to the next ")" unless the caret
             // already sits on one. Reaching either end of the text, or a "(" on the way right,
             // means the click is outside an annotation, and it is ignored.
-            int a = mouse, b = mouse;
+            int a = caret, b = caret;
             while (true)
             {
                 a--;
@@ -71,28 +71,28 @@ namespace ChineseTextToSpeech
             
             // For "你(ㄋㄧˇ)" with the caret on ㄧ (index 3), a stops at 1 and b at 5, so Substring(2,
             // 3) gives "ㄋㄧˇ".
-            string PinYin = richTextBox1.Text.Substring(a + 1, b - a -1);
-            ShowBigZhuyin(PinYin);
+            string zhuyin = richTextBox1.Text.Substring(a + 1, b - a -1);
+            ShowBigZhuyin(zhuyin);
         }
-        void ShowBigZhuyin(string PinYin)
+        void ShowBigZhuyin(string zhuyin)
         {
             // Dispose takes each old button off the panel and frees it, with the font made for it below.
             foreach (var old in flowLayoutPanel1.Controls.Cast<Control>().ToList()) { old.Font.Dispose(); old.Dispose(); }
             flowLayoutPanel1.Controls.Clear();
             // Each symbol gets a button, and a following ˊ, ˇ or ˋ is added to it and skipped, so
             // "ㄋㄧㄠˇ" gives ㄋ, ㄧ, ㄠˇ.
-            for (int i = 0; i < PinYin.Length; i++)
+            for (int i = 0; i < zhuyin.Length; i++)
             {
                 Button b2 = new Button();
                 b2.Click += btn_Click;
                 b2.AutoSize = true;
-                b2.Text = PinYin[i].ToString();
+                b2.Text = zhuyin[i].ToString();
                 
-                if (i < PinYin.Length - 1)
+                if (i < zhuyin.Length - 1)
                 {
-                    if (PinYin[i + 1].ToString() == "ˊ" || PinYin[i + 1].ToString() == "ˇ" || PinYin[i + 1].ToString() == "ˋ")
+                    if (zhuyin[i + 1].ToString() == "ˊ" || zhuyin[i + 1].ToString() == "ˇ" || zhuyin[i + 1].ToString() == "ˋ")
                     {
-                        b2.Text += PinYin[i + 1].ToString();
+                        b2.Text += zhuyin[i + 1].ToString();
                         i += 1;
                     }
                 }
@@ -104,7 +104,7 @@ namespace ChineseTextToSpeech
             Button b3 = new Button();
             b3.Click += btn_Click;
             b3.AutoSize = true;
-            b3.Text = PinYin;
+            b3.Text = zhuyin;
             b3.Font = new Font("標楷體", 16);
             b3.Height = b3.Width = 15;
             flowLayoutPanel1.Controls.Add(b3);
@@ -114,33 +114,33 @@ namespace ChineseTextToSpeech
             flowLayoutPanel2.Controls.Clear();
             // Here ㄧ, ㄨ or ㄩ takes the next symbol plus any tone mark after it, so "ㄋㄧㄠˇ" gives ㄋ,
             // ㄧㄠˇ.
-            for (int i = 0; i < PinYin.Length; i++)
+            for (int i = 0; i < zhuyin.Length; i++)
             {
                 Button b2 = new Button();
                 b2.Click += btn_Click;
                 b2.AutoSize = true;
-                b2.Text = PinYin[i].ToString();
+                b2.Text = zhuyin[i].ToString();
 
-                if (i < PinYin.Length - 1)
+                if (i < zhuyin.Length - 1)
                 {
                     if (b2.Text == "ㄧ" || b2.Text == "ㄨ" || b2.Text == "ㄩ")
                     {
-                        b2.Text += PinYin[i + 1].ToString();
+                        b2.Text += zhuyin[i + 1].ToString();
                         i += 1;
-                        if (i < PinYin.Length - 1)
+                        if (i < zhuyin.Length - 1)
                         {
-                            if (PinYin[i + 1].ToString() == "ˊ" || PinYin[i + 1].ToString() == "ˇ" || PinYin[i + 1].ToString() == "ˋ")
+                            if (zhuyin[i + 1].ToString() == "ˊ" || zhuyin[i + 1].ToString() == "ˇ" || zhuyin[i + 1].ToString() == "ˋ")
                             {
-                                b2.Text += PinYin[i + 1].ToString();
+                                b2.Text += zhuyin[i + 1].ToString();
                                 i += 1;
                             }
                         }
                     }
                     else
                     {
-                        if (PinYin[i + 1].ToString() == "ˊ" || PinYin[i + 1].ToString() == "ˇ" || PinYin[i + 1].ToString() == "ˋ")
+                        if (zhuyin[i + 1].ToString() == "ˊ" || zhuyin[i + 1].ToString() == "ˇ" || zhuyin[i + 1].ToString() == "ˋ")
                         {
-                            b2.Text += PinYin[i + 1].ToString();
+                            b2.Text += zhuyin[i + 1].ToString();
                             i += 1;
                         }
                     }
@@ -153,7 +153,7 @@ namespace ChineseTextToSpeech
             Button b4 = new Button();
             b4.Click += btn_Click;
             b4.AutoSize = true;
-            b4.Text = PinYin;
+            b4.Text = zhuyin;
             b4.Font = new Font("標楷體", 14);
             b4.Height = b4.Width = 15; 
             flowLayoutPanel2.Controls.Add(b4);
