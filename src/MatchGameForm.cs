@@ -348,10 +348,10 @@ namespace ChineseTextToSpeech
                             // yyCDyy.Substring(2, 2), which is CD. This works only when the two
                             // sentences line up character by character, and a right sentence too
                             // short to hold that span takes the per-character path below.
-                            var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
+                            var keyWordIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
+                            if (keyWordIndex != -1 && keyWordIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
-                                quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
+                                quiz.pronounceStr = sentenceStrRight.Substring(keyWordIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
@@ -451,10 +451,10 @@ namespace ChineseTextToSpeech
                             var sentenceStrRight = sentenceStr.Split('_')[1];
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
-                            var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
+                            var keyWordIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
+                            if (keyWordIndex != -1 && keyWordIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
-                                quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
+                                quiz.pronounceStr = sentenceStrRight.Substring(keyWordIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
@@ -541,10 +541,10 @@ namespace ChineseTextToSpeech
                             var sentenceStrRight = sentenceStr.Split('_')[1];
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
-                            var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
+                            var keyWordIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
+                            if (keyWordIndex != -1 && keyWordIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
-                                quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
+                                quiz.pronounceStr = sentenceStrRight.Substring(keyWordIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
@@ -630,10 +630,10 @@ namespace ChineseTextToSpeech
                             var sentenceStrRight = sentenceStr.Split('_')[1];
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
-                            var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
+                            var keyWordIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
+                            if (keyWordIndex != -1 && keyWordIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
-                                quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
+                                quiz.pronounceStr = sentenceStrRight.Substring(keyWordIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
@@ -721,10 +721,10 @@ namespace ChineseTextToSpeech
                             var sentenceStrRight = sentenceStr.Split('_')[1];
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
-                            var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
+                            var keyWordIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
+                            if (keyWordIndex != -1 && keyWordIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
-                                quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
+                                quiz.pronounceStr = sentenceStrRight.Substring(keyWordIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
@@ -816,10 +816,10 @@ namespace ChineseTextToSpeech
                             var sentenceStrRight = sentenceStr.Split('_')[1];
                             quiz.sentenceStrLeft = sentenceStrLeft;
                             quiz.sentenceStrRight = sentenceStrRight;
-                            var photoIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
-                            if (photoIndex != -1 && photoIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
+                            var keyWordIndex = sentenceStrLeft.IndexOf(quiz.keyWordStr);
+                            if (keyWordIndex != -1 && keyWordIndex + quiz.keyWordStr.Length <= sentenceStrRight.Length)
                             {
-                                quiz.pronounceStr = sentenceStrRight.Substring(photoIndex, quiz.keyWordStr.Length);
+                                quiz.pronounceStr = sentenceStrRight.Substring(keyWordIndex, quiz.keyWordStr.Length);
                             }
                             else
                             {
